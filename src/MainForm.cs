@@ -144,6 +144,7 @@ namespace sel
 		
 		
 		String guid;
+		String cdn=Environment.GetEnvironmentVariable("SEL_CDN") ?? "https://cdn.syrator.de/cdn/sucher/exhibition/";
 		String paypal_link="https://www.paypal.com/cgi-bin/webscr?cmd=_donations&business=info%40calsaro.com&currency_code=EUR&source=url";
 		
 		void exitPanel_MouseEnter(object sender, EventArgs e)
@@ -198,7 +199,7 @@ namespace sel
 				if (File.Exists("sel.md5")){
 					File.Copy("sel.md5","sel.md5.old", true);
 				}
-				loadFile("https://cdn.syrator.de/cdn/sucher/exhibition/","sel.md5");
+				loadFile(cdn,"sel.md5");
 				String md5s=File.ReadAllText("sel.md5").Replace("  ",";");
 				String[] m = md5s.Split(';');
 				string filemd5=m[0];
@@ -207,7 +208,7 @@ namespace sel
 						File.Delete("sel.exe.old");
 					}
 					File.Move("sel.exe","sel.exe.old");
-					loadFile("https://cdn.syrator.de/cdn/sucher/exhibition/","sel.exe");
+					loadFile(cdn,"sel.exe");
 					update_stop=true;	
 					MessageBox.Show("A new version of EXHIBITION LOADER was found and downloaded. Please hit \"UPDATE\" again after restart.\nThis application will now terminate.");
 	                Process.Start("sel.exe");
@@ -216,7 +217,7 @@ namespace sel
 					if (File.Exists("packages.txt")){
 						File.Copy("packages.txt","packages.txt.old",true);
 					}
-					loadFile("https://cdn.syrator.de/cdn/sucher/exhibition/","packages.txt");
+					loadFile(cdn,"packages.txt");
 					package=true;
 					if (File.Exists("packages.txt.old")){
 						if (File.ReadAllText("packages.txt")!=File.ReadAllText("packages.txt.old")){
@@ -230,7 +231,7 @@ namespace sel
 						using (var wb = new System.Net.WebClient())
 						{
 							var response = System.Text.Encoding.UTF8.GetString(
-								wb.UploadValues("https://cdn.syrator.de/cdn/sucher/exhibition/feedback.php", new System.Collections.Specialized.NameValueCollection()
+								wb.UploadValues(cdn+"feedback.php", new System.Collections.Specialized.NameValueCollection()
 								{
 									{ "guid", guid },
 								}
@@ -250,7 +251,7 @@ namespace sel
 								}
 								File.Move(fields[0]+".pkg",fields[0]+".pkg.bak");
 							}
-							loadFile("https://cdn.syrator.de/cdn/sucher/exhibition/",fields[0]+".pkg");
+							loadFile(cdn,fields[0]+".pkg");
 							
 							updaterText ="...updating package checksums: "+fields[0];
 							String fc=File.ReadAllText(fields[0]+".pkg").Replace("  ",";");
@@ -265,13 +266,13 @@ namespace sel
 										Directory.CreateDirectory(Path.GetDirectoryName(pkfiles[1]));
 									}
 									updaterText ="...downloading file:\n\r"+pkfiles[1];
-									loadFile("https://cdn.syrator.de/cdn/sucher/exhibition/",pkfiles[1]);
+									loadFile(cdn,pkfiles[1]);
 								}else{
 									updaterText ="...checking MD5 for:\n\r"+pkfiles[1];
 									if (CalculateMD5(pkfiles[1])!=pkfiles[0]){
 										File.Delete(pkfiles[1]);
 										updaterText ="...downloading file:\n\r"+pkfiles[1];
-										loadFile("https://cdn.syrator.de/cdn/sucher/exhibition/",pkfiles[1]);
+										loadFile(cdn,pkfiles[1]);
 									}
 								}
 								if (update_stop){break;}

@@ -343,6 +343,7 @@ namespace sel
 				if (update_stop){break;}
 			}
 			output.Close();
+			response.Close();
 			if (update_stop){
 				File.Delete("./"+file);
 			}

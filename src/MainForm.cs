@@ -176,6 +176,7 @@ namespace sel
 		{
 			updatePanel.Enabled=false;
 			update_running=true;
+			update_stop=false;
 			updateTimer.Enabled=true;
 			upd = new Thread(new ThreadStart(updatePkg));
 			upd.Start();

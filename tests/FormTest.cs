@@ -33,6 +33,7 @@ namespace sel.Tests
 		protected MainForm Show()
 		{
 			if (form == null) form = new MainForm();
+			Cursor.Position = System.Drawing.Point.Empty;	// keeps the real pointer off the panels
 			form.Show();
 			Application.DoEvents();
 			return form;

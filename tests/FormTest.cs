@@ -30,13 +30,12 @@ namespace sel.Tests
 			try { Directory.Delete(dir, true); } catch (IOException) { }
 		}
 
-		protected MainForm Show()
+		protected void Show()
 		{
 			if (form == null) form = new MainForm();
 			Cursor.Position = System.Drawing.Point.Empty;	// keeps the real pointer off the panels
 			form.Show();
 			Application.DoEvents();
-			return form;
 		}
 
 		protected T Field<T>(string name)

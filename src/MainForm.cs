@@ -329,22 +329,26 @@ namespace sel
 			var request = (System.Net.HttpWebRequest)System.Net.HttpWebRequest.Create(baseurl+file);
 			request.Method = "GET";
 			var response = (System.Net.HttpWebResponse)request.GetResponse();
-			Stream input = response.GetResponseStream();
-			var old_step=updaterText;
-			double fileSize = response.ContentLength;
-			double totold = 0;
-			old_step=old_step+"\r\n"+Math.Round(((fileSize / 1024) / 1024), 2)+"MB -> ";
-			FileStream output=File.Create("./"+file);
-			
-			while ((bytesRead = input.Read(buffer, 0, 1024)) != 0){
-				output.Write(buffer, 0, bytesRead);
-				totold += bytesRead;
-				double per=totold/1024/((fileSize / 1024));
-				updaterText=old_step + Math.Round(per*100)+"%";
-				if (update_stop){break;}
+			FileStream output=null;
+			try{
+				Stream input = response.GetResponseStream();
+				var old_step=updaterText;
+				double fileSize = response.ContentLength;
+				double totold = 0;
+				old_step=old_step+"\r\n"+Math.Round(((fileSize / 1024) / 1024), 2)+"MB -> ";
+				output=File.Create("./"+file);
+				
+				while ((bytesRead = input.Read(buffer, 0, 1024)) != 0){
+					output.Write(buffer, 0, bytesRead);
+					totold += bytesRead;
+					double per=totold/1024/((fileSize / 1024));
+					updaterText=old_step + Math.Round(per*100)+"%";
+					if (update_stop){break;}
+				}
+			}finally{
+				if (output!=null){output.Close();}
+				response.Close();
 			}
-			output.Close();
-			response.Close();
 			if (update_stop){
 				File.Delete("./"+file);
 			}

@@ -209,7 +209,16 @@ namespace sel
 						File.Delete("sel.exe.old");
 					}
 					File.Move("sel.exe","sel.exe.old");
-					loadFile(cdn,"sel.exe");
+					try{
+						loadFile(cdn,"sel.exe");
+						if (CalculateMD5("sel.exe")!=filemd5){
+							throw new IOException("sel.exe was not downloaded completely");
+						}
+					}catch{
+						File.Delete("sel.exe");
+						File.Move("sel.exe.old","sel.exe");
+						throw;
+					}
 					update_stop=true;	
 					MessageBox.Show("A new version of EXHIBITION LOADER was found and downloaded. Please hit \"UPDATE\" again after restart.\nThis application will now terminate.");
 	                Process.Start("sel.exe");

@@ -121,11 +121,16 @@ namespace sel.Tests
 		public void NewProgramVersionReplacesSelExe()
 		{
 			var library = typeof(FactAttribute).Assembly.Location;
-			File.Copy(library, Path.Combine(srv, "sel.exe"));
+			var served = Path.Combine(srv, "sel.exe");
+			File.Copy(library, served);
 			File.WriteAllText(Path.Combine(srv, "sel.md5"), Md5(library) + "  sel.exe\n");
+			using (var cut = File.OpenWrite(served)) cut.SetLength(5000);	// as a download cut off
 			StartServer();
 			Show();
+			Assert.Contains("Something went wrong!", Update());
+			Assert.Equal(File.ReadAllBytes(typeof(MainForm).Assembly.Location), File.ReadAllBytes("sel.exe"));
 
+			File.Copy(library, served, true);
 			Assert.Contains("A new version", Update());
 			Assert.Equal(File.ReadAllBytes(typeof(MainForm).Assembly.Location), File.ReadAllBytes("sel.exe.old"));
 			Assert.Equal(File.ReadAllBytes(library), File.ReadAllBytes("sel.exe"));

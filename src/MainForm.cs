@@ -240,12 +240,10 @@ namespace sel
 					if (real_update && guid!="no"){
 						using (var wb = new System.Net.WebClient())
 						{
-							var response = System.Text.Encoding.UTF8.GetString(
-								wb.UploadValues(cdn+"feedback.php", new System.Collections.Specialized.NameValueCollection()
-								{
-									{ "guid", guid },
-								}
-							));
+							wb.UploadValues(cdn+"feedback.php", new System.Collections.Specialized.NameValueCollection()
+							{
+								{ "guid", guid },
+							});
 						}
 					}
 					

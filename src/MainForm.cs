@@ -333,9 +333,9 @@ namespace sel
 			}
 			byte[] buffer=new byte[1024];
 			int bytesRead = 0;
-			var request = (System.Net.HttpWebRequest)System.Net.HttpWebRequest.Create(baseurl+file);
+			var request = System.Net.WebRequest.Create(baseurl+file);
 			request.Method = "GET";
-			var response = (System.Net.HttpWebResponse)request.GetResponse();
+			var response = request.GetResponse();
 			FileStream output=null;
 			try{
 				Stream input = response.GetResponseStream();

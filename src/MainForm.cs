@@ -345,7 +345,7 @@ namespace sel
 				old_step=old_step+"\r\n"+Math.Round(((fileSize / 1024) / 1024), 2)+"MB -> ";
 				output=File.Create("./"+file);
 				
-				while ((bytesRead = input.Read(buffer, 0, 1024)) != 0){
+				while ((bytesRead = input.Read(buffer, 0, buffer.Length)) != 0){
 					output.Write(buffer, 0, bytesRead);
 					totold += bytesRead;
 					double per=totold/1024/((fileSize / 1024));

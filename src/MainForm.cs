@@ -341,14 +341,14 @@ namespace sel
 				Stream input = response.GetResponseStream();
 				var old_step=updaterText;
 				double fileSize = response.ContentLength;
-				double totold = 0;
+				double totalRead = 0;
 				old_step=old_step+"\r\n"+Math.Round(((fileSize / 1024) / 1024), 2)+"MB -> ";
 				output=File.Create("./"+file);
 				
 				while ((bytesRead = input.Read(buffer, 0, buffer.Length)) != 0){
 					output.Write(buffer, 0, bytesRead);
-					totold += bytesRead;
-					double per=totold/1024/((fileSize / 1024));
+					totalRead += bytesRead;
+					double per=totalRead/1024/((fileSize / 1024));
 					updaterText=old_step + Math.Round(per*100)+"%";
 					if (update_stop){break;}
 				}

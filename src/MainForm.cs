@@ -35,7 +35,6 @@ namespace sel
 			}else{
 				if(File.Exists("./packages.txt")){
 					String[] packagelist=File.ReadAllLines("./packages.txt");
-					int c=0;
 					string[] pack_name = new string[0];
 					string[] pack_cmd = new string[0];
 					string[] pack_desc = new string[0];
@@ -43,7 +42,6 @@ namespace sel
 						if(p!=""){
 							var fields = p.Split(';');
 							if (fields.Length == 3){
-								c++;
 								Array.Resize(ref pack_name,pack_name.Length+1);
 								pack_name[pack_name.Length - 1]=fields[0];
 								Array.Resize(ref pack_cmd,pack_name.Length);
@@ -53,9 +51,9 @@ namespace sel
 							}
 						}
 					}
-					if (c==1){
+					if (pack_name.Length==1){
 						Process.Start(pack_cmd[0].Replace("/","\\"));				
-					}else if (c>1){
+					}else if (pack_name.Length>1){
 						PackageSelectForm pf=new PackageSelectForm(pack_name,pack_cmd,pack_desc);
 						if (pf.ShowDialog()==DialogResult.OK){
 							Process.Start(pf.cmd.Replace("/","\\"));				
